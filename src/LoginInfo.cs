@@ -274,8 +274,8 @@ namespace FtpSamples
 
 			// "*.*" is the default pattern and is meant to match every file name.
 			info.SearchPattern = (string)Util.GetProperty("SearchPattern" , "*.*");
-			info.Recursive = Util.GetProperty("Recursive" , "True").ToString() == "True" ? true : false;
-			info.CreateEmptyDir = Util.GetProperty("CreateEmptyDir" , "True").ToString() == "True" ? true : false;
+			info.Recursive = Util.GetProperty("Recursive" , "True").ToString() == "True";
+			info.CreateEmptyDir = Util.GetProperty("CreateEmptyDir" , "True").ToString() == "True";
 
 			return info;
 		}
