@@ -15,7 +15,7 @@ namespace FtpSamples
 		string _remoteDir;
 		string _localDir;
 		bool _pasvMode;
-		bool _encoding;
+		bool _utf8Encoding;
 		string _searchPattern;
 		bool _recursive;
 		bool _uploadEmptyDir;
@@ -85,8 +85,8 @@ namespace FtpSamples
 
 		public bool Utf8Encoding
 		{
-			get { return this._encoding; }
-			set { this._encoding = value; }
+			get { return this._utf8Encoding; }
+			set { this._utf8Encoding = value; }
 		}
 
 		public string SearchPattern
